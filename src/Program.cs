@@ -53,7 +53,7 @@ internal class Program
             // root element.
             ns.Add("", "");
 
-            using (var stringwriter = new StringWriter())
+            using (var stringwriter = new Utf8StringWriter())
             {
                 serializer.Serialize(stringwriter, dto, ns);                
                 return stringwriter.ToString();
@@ -62,5 +62,11 @@ internal class Program
 
 
         app.Run();
+    }
+
+    // The body is sent as UTF-8, so the XML declaration must say utf-8 rather than StringWriter's utf-16.
+    private sealed class Utf8StringWriter : StringWriter
+    {
+        public override System.Text.Encoding Encoding => System.Text.Encoding.UTF8;
     }
 }

@@ -31,7 +31,7 @@ namespace ConvertToDTE.Model.Dtos.Response
         [XmlElement("Encabezado")]
         public Encabezado? Encabezado { get; set; }
         [XmlElement("Detalle")]
-        public Detalle? Detalle { get; set; }
+        public Detalle[]? Detalle { get; set; }
         [XmlElement("CAE")]
         public CAE? CAE { get; set; }
     }
@@ -49,7 +49,7 @@ namespace ConvertToDTE.Model.Dtos.Response
         [XmlElement("Totales")]
         public Totales? Totales { get; set; }
         [XmlElement("Impuestos")]
-        public Impuestos? Impuestos { get; set; }
+        public Impuestos[]? Impuestos { get; set; }
         /// <summary>
         /// XmlElement on an array writes one Retenciones element per item with no wrapping element.
         /// An empty or null array writes none.
@@ -167,5 +167,68 @@ namespace ConvertToDTE.Model.Dtos.Response
     public class ContactoReceptor
     {
         public string? Nombre { get; set; }
+    }
+
+    public class Totales
+    {
+        public string? Moneda { get; set; }
+        public string? FctConv { get; set; }
+        public string? FechaTCambio { get; set; }
+        public string? SubTotal { get; set; }
+        public string? MntDcto { get; set; }
+        public string? MntRcgo { get; set; }
+        public string? MntBase { get; set; }
+        public string? MntImp { get; set; }
+        public string? SaldoAnterior { get; set; }
+        public string? VlrPagar { get; set; }
+    }
+
+    public class Impuestos
+    {
+        public string? TipoImp { get; set; }
+        public string? TasaImp { get; set; }
+        public string? PrecioPorUnidad { get; set; }
+        public string? UnidadMedida { get; set; }
+        public string? MontoBaseImp { get; set; }
+        public string? MontoImp { get; set; }
+    }
+
+    public class Retencion
+    {
+        public string? TipoRet { get; set; }
+        public string? TasaRet { get; set; }
+        public string? MontoBaseRet { get; set; }
+        public string? MontoRet { get; set; }
+    }
+
+    public class Detalle
+    {
+        public string? NroLinDet { get; set; }
+        public CdgItem? CdgItem { get; set; }
+        public string? TpoListaItem { get; set; }
+        public string? DscLang { get; set; }
+        public string? DscItem { get; set; }
+        public string? QtyItem { get; set; }
+        public string? UnmdItem { get; set; }
+        public string? PrcBrutoItem { get; set; }
+        public string? MontoTotalItem { get; set; }
+    }
+
+    public class CdgItem
+    {
+        public string? TpoCodigo { get; set; }
+        public string? VlrCodigo { get; set; }
+    }
+
+    public class CAE
+    {
+        public string? Tipo { get; set; }
+        public string? Serie { get; set; }
+        public string? NumeroInicial { get; set; }
+        public string? NumeroFinal { get; set; }
+        public string? NroResolucion { get; set; }
+        public string? FechaResolucion { get; set; }
+        public string? ClaveTC { get; set; }
+        public string? Plazo { get; set; }
     }
 }
