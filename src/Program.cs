@@ -32,12 +32,11 @@ internal class Program
 
         // Minimal API binds this body from JSON; the XML formatters registered for controllers do
         // not apply here.
-        app.MapPost("/Dte", (ConvertToDTE.Model.SourceDTE request, IMapper mapper) =>
+        app.MapPost("/Dte", (SourceDTE request, IMapper mapper) =>
         {
-            var Result = mapper.Map<DTE_JalnoRo>(request);
-            var dto = ToXml(Result);
+            var dte = mapper.Map<DTE_JalnoRo>(request);
 
-            return Results.Text(dto, "application/xml");
+            return Results.Text(ToXml(dte), "application/xml");
         }).WithName("Post DTE").WithOpenApi();
 
 
