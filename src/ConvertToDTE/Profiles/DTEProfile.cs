@@ -1,7 +1,6 @@
 using AutoMapper;
 using ConvertToDTE.Model;
 using ConvertToDTE.Model.Dtos.Response;
-using System.Xml.Serialization;
 
 namespace ConvertToDTE.Profiles
 {
